@@ -153,9 +153,8 @@ namespace Live_Hotmail_Rename_Tool
 			var utf8 = new System.Text.UTF8Encoding();
 			int n;
 			var binvalue = utf8.GetBytes(stringvalue);
-			// The bytes are decoded as ASCII, so only ASCII text round-trips; any character
-			// outside ASCII does not come out as itself.
-			binvalue = System.Text.Encoding.Convert(System.Text.Encoding.ASCII, System.Text.Encoding.Unicode, binvalue);
+			// The UTF-8 bytes are decoded with the encoding that made them and stored as UTF-16.
+			binvalue = System.Text.Encoding.Convert(utf8, System.Text.Encoding.Unicode, binvalue);
 			n = binvalue.GetLength(0);
 			binvalue[n - 1] = (byte)Conversions.ToByte("00");
 			binvalue[n - 2] = (byte)Conversions.ToByte("00");
@@ -169,11 +168,11 @@ namespace Live_Hotmail_Rename_Tool
 			string stringvalue = null;
 			try
 			{
-				// Decoding UTF-16 to ASCII halves the length; the last byte left is the stored
-				// terminator and is dropped next.
-				binvalue = System.Text.Encoding.Convert(System.Text.Encoding.Unicode, System.Text.Encoding.ASCII, (byte[])My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\" + registrylocation, keyname, false));
+				// After converting UTF-16 to UTF-8, the last byte left is the stored terminator
+				// and is dropped next.
+				binvalue = System.Text.Encoding.Convert(System.Text.Encoding.Unicode, System.Text.Encoding.UTF8, (byte[])My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\" + registrylocation, keyname, false));
 				Array.Resize(ref binvalue, binvalue.Length - 1);
-				stringvalue = System.Text.Encoding.ASCII.GetString(binvalue);
+				stringvalue = System.Text.Encoding.UTF8.GetString(binvalue);
 			}
 			catch (Exception ex)
 			{

@@ -181,9 +181,9 @@ namespace Live_Hotmail_Rename_Tool.Tests
 		public void BinaryValuesAreStoredAsUtf16AndReadBack()
 		{
 			form = new Form1();
-			form.SetRegBinary("HKEY_CURRENT_USER\\Software\\Test", "Account Name", "Home");
-			Assert.Equal(Encoding.Unicode.GetBytes("Home\0"), Registry.CurrentUser.OpenSubKey("Software\\Test").GetValue("Account Name"));
-			Assert.Equal("Home", form.ReadRegBinary("Software\\Test", "Account Name"));
+			form.SetRegBinary("HKEY_CURRENT_USER\\Software\\Test", "Account Name", "Büro");
+			Assert.Equal(Encoding.Unicode.GetBytes("Büro\0"), Registry.CurrentUser.OpenSubKey("Software\\Test").GetValue("Account Name"));
+			Assert.Equal("Büro", form.ReadRegBinary("Software\\Test", "Account Name"));
 			Assert.Null(form.ReadRegBinary("Software\\Test", "Missing"));
 			Registry.CurrentUser.CreateSubKey("Software\\Test").SetValue("Identity Eid", Encoding.Unicode.GetBytes("0123456789abfirst\0second\0ann@live.example\0"));
 			Assert.Equal(new[] { "first", "second", "ann@live.example" }, form.ConvertEID("Software\\Test", "Identity Eid"));
