@@ -118,6 +118,7 @@ namespace Live_Hotmail_Rename_Tool.Tests
 			Open().TextBox1.Text = "New folders";
 			Assert.True(form.Button1.Enabled);
 			form.ListBox1.SelectedIndex = 1;
+			Assert.False(form.Button1.Enabled);
 			form.TextBox2.Text = "New account";
 			Assert.True(form.Button1.Enabled);
 		}
