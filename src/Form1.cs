@@ -25,9 +25,11 @@ namespace Live_Hotmail_Rename_Tool
 				// The path under Windows NT\CurrentVersion is preferred; the older path is used
 				// only when it is absent.
 				SP2 = false;
-				if (My.MyProject.Computer.Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows NT\\CurrentVersion\\Windows Messaging Subsystem\\Profiles") is not null)
+				var profilesKey = My.MyProject.Computer.Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows NT\\CurrentVersion\\Windows Messaging Subsystem\\Profiles");
+				if (profilesKey is not null)
 				{
 					SP2 = true;
+					profilesKey.Close();
 				}
 			}
 			finally
@@ -74,6 +76,7 @@ namespace Live_Hotmail_Rename_Tool
 					cBox.SelectedItem = defaultProfile;
 					cBox.Enabled = true;
 				}
+				profile.Close();
 			}
 			catch (Exception ex)
 			{
@@ -87,7 +90,8 @@ namespace Live_Hotmail_Rename_Tool
 		private void ProfilesError()
 		{
 			Interaction.MsgBox("Sorry, I could not find any profiles." + Constants.vbCrLf + "Please configure Microsoft Office Outlook first.", MsgBoxStyle.Information, "Mail Profiles");
-			ComboBox1.Text = "No profiles detected";
+			// The box is a drop-down list, which shows only its items, so the notice is added as one.
+			ComboBox1.SelectedIndex = ComboBox1.Items.Add("No profiles detected");
 			// This Tag is not a real key path, so later lookups under it find no accounts.
 			ComboBox1.Tag = "No Key";
 		}
@@ -125,7 +129,9 @@ namespace Live_Hotmail_Rename_Tool
 					var identityEid = (string[])ConvertEID(baseMailCom + key, "Identity Eid");
 					accountList.Items.Add(identityEid[2]);
 				}
+				accountKey.Close();
 			}
+			accountsKey?.Close();
 
 			if (accountList.Items.Count > 0)
 			{
@@ -261,7 +267,9 @@ namespace Live_Hotmail_Rename_Tool
 						TextBox2.Tag = accountKeyLocation;
 					}
 				}
+				accountKey.Close();
 			}
+			accountsKey.Close();
 
 			byte[] tag_name = null;
 			tag_name = (byte[])My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\" + accountKeyLocation, "Service UID", false);

@@ -129,13 +129,13 @@ namespace Live_Hotmail_Rename_Tool.Tests
 			AddAccount(Root, "home", "ann");
 			SetDefault("home");
 			Open().TextBox1.Text = "New folders";
-			form.TextBox2.Text = "New account";
+			form.TextBox2.Text = "Neues Büro";
 			Assert.Contains("ann@live.example applied successfully", MessageShown("Update Account Settings", form.Button1.PerformClick));
 			Assert.False(form.Button1.Enabled);
 			var profile = Registry.CurrentUser.OpenSubKey(Root + "\\home");
 			Assert.Equal(new[] { "New folders" }, profile.GetSubKeyNames().Select(k => profile.OpenSubKey(k).GetValue("001e3001")).OfType<string>());
 			var accounts = profile.OpenSubKey("9375CFF0413111d3B88A00104B2A6676");
-			Assert.Equal(Encoding.Unicode.GetBytes("New account\0"), accounts.OpenSubKey(accounts.GetSubKeyNames().Single()).GetValue("Account Name"));
+			Assert.Equal(Encoding.Unicode.GetBytes("Neues Büro\0"), accounts.OpenSubKey(accounts.GetSubKeyNames().Single()).GetValue("Account Name"));
 		}
 
 		[Fact]
