@@ -54,7 +54,6 @@ namespace Live_Hotmail_Rename_Tool
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				var ex2 = ex;
 				ProfilesError();
 				ProjectData.ClearProjectError();
 			}
@@ -81,7 +80,6 @@ namespace Live_Hotmail_Rename_Tool
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				var ex2 = ex;
 				ProfilesError();
 				ProjectData.ClearProjectError();
 			}
@@ -183,7 +181,6 @@ namespace Live_Hotmail_Rename_Tool
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				var ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 			// Stays null when the value is missing or unreadable, because any exception is
@@ -219,7 +216,6 @@ namespace Live_Hotmail_Rename_Tool
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				var ex2 = ex;
 				ConvertEID = null;
 				ProjectData.ClearProjectError();
 			}
@@ -307,7 +303,6 @@ namespace Live_Hotmail_Rename_Tool
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				var ex2 = ex;
 				MessageBox.Show("There was an error updating your new settings. Please submit a bug via feedback@mailtools.example", "Update Account Settings", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 				ProjectData.ClearProjectError();
 			}
