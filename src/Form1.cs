@@ -109,9 +109,9 @@ namespace Live_Hotmail_Rename_Tool
 			Button1.Enabled = false;
 			string[] accounts;
 
-			string baseKey = Conversions.ToString(ComboBox1.Tag + "\\" + ComboBox1.Text + "\\");
+			string baseKey = ComboBox1.Tag + "\\" + ComboBox1.Text + "\\";
 			string baseMailCom = baseKey + "9375CFF0413111d3B88A00104B2A6676\\";
-			var accountsKey = My.MyProject.Computer.Registry.CurrentUser.OpenSubKey(Conversions.ToString(baseMailCom));
+			var accountsKey = My.MyProject.Computer.Registry.CurrentUser.OpenSubKey(baseMailCom);
 			var accountList = ListBox1;
 			accountList.Items.Clear();
 			// A missing key, for example when the profile tag is "No Key", yields an empty list
@@ -160,8 +160,8 @@ namespace Live_Hotmail_Rename_Tool
 			// The UTF-8 bytes are decoded with the encoding that made them and stored as UTF-16.
 			binvalue = System.Text.Encoding.Convert(utf8, System.Text.Encoding.Unicode, binvalue);
 			n = binvalue.GetLength(0);
-			binvalue[n - 1] = (byte)Conversions.ToByte("00");
-			binvalue[n - 2] = (byte)Conversions.ToByte("00");
+			binvalue[n - 1] = Conversions.ToByte("00");
+			binvalue[n - 2] = Conversions.ToByte("00");
 			My.MyProject.Computer.Registry.SetValue(registrylocation, keyname, binvalue, Microsoft.Win32.RegistryValueKind.Binary);
 
 		}
@@ -239,7 +239,7 @@ namespace Live_Hotmail_Rename_Tool
 		{
 			string[] accounts;
 			string accountKeyLocation;
-			string baseKey = Conversions.ToString(ComboBox1.Tag + "\\" + ComboBox1.Text + "\\");
+			string baseKey = ComboBox1.Tag + "\\" + ComboBox1.Text + "\\";
 			string folderKeyLocation;
 			string baseMailCom = baseKey + "9375CFF0413111d3B88A00104B2A6676\\";
 			var accountsKey = My.MyProject.Computer.Registry.CurrentUser.OpenSubKey(baseMailCom);
@@ -293,10 +293,10 @@ namespace Live_Hotmail_Rename_Tool
 			try
 			{
 				// Both writes use the paths saved in the text box Tags by LookupFolderNames.
-				My.MyProject.Computer.Registry.SetValue(Conversions.ToString("HKEY_CURRENT_USER\\" + TextBox1.Tag), "001e3001", TextBox1.Text);
+				My.MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\" + TextBox1.Tag, "001e3001", TextBox1.Text);
 				// Account Name is stored as null-terminated UTF-16 binary, so it goes through
 				// SetRegBinary rather than being written as a plain string.
-				SetRegBinary(Conversions.ToString("HKEY_CURRENT_USER\\" + TextBox2.Tag), "Account Name", TextBox2.Text);
+				SetRegBinary("HKEY_CURRENT_USER\\" + TextBox2.Tag, "Account Name", TextBox2.Text);
 				Button1.Enabled = false;
 				MessageBox.Show("Outlook Connector settings for the address " + ListBox1.SelectedItem + " applied successfully.", "Update Account Settings", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
 			}
