@@ -190,7 +190,7 @@ namespace Live_Hotmail_Rename_Tool
 
 		public object ConvertEID(string registrylocation, string keyname)
 		{
-			object ConvertEID;
+			object result;
 			byte[] binvalue = null;
 			string stringvalue = null;
 			char[] separator;
@@ -211,15 +211,15 @@ namespace Live_Hotmail_Rename_Tool
 				// as the account address.
 				response = stringvalue.Split(separator);
 				// On any failure the result is null instead of an array.
-				ConvertEID = response;
+				result = response;
 			}
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				ConvertEID = null;
+				result = null;
 				ProjectData.ClearProjectError();
 			}
-			return ConvertEID;
+			return result;
 		}
 
 		private void ListBox1_SelectedIndexChanged(object sender, EventArgs e)
@@ -267,18 +267,17 @@ namespace Live_Hotmail_Rename_Tool
 			}
 			accountsKey.Close();
 
-			byte[] tag_name = null;
-			tag_name = (byte[])My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\" + accountKeyLocation, "Service UID", false);
+			byte[] binaryId = (byte[])My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\" + accountKeyLocation, "Service UID", false);
 			// The binary Service UID names a sibling key under the profile as lowercase hex with
 			// no dashes. Example: bytes 0A 1B give "0a1b".
-			string serviceUIDnum = BitConverter.ToString(tag_name).Replace("-", "").ToLower();
+			string serviceUIDnum = BitConverter.ToString(binaryId).Replace("-", "").ToLower();
 
 			folderKeyLocation = baseKey + serviceUIDnum + "\\";
 
 			// The folder set key holds another binary ID in 01023d00, turned into a key name the
 			// same way; that key stores the folder set name in 001e3001.
-			tag_name = (byte[])My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\" + folderKeyLocation, "01023d00", false);
-			serviceUIDnum = BitConverter.ToString(tag_name).Replace("-", "").ToLower();
+			binaryId = (byte[])My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\" + folderKeyLocation, "01023d00", false);
+			serviceUIDnum = BitConverter.ToString(binaryId).Replace("-", "").ToLower();
 
 			string locationKeyLocation = baseKey + serviceUIDnum + "\\";
 			string folderName = Conversions.ToString(My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\" + locationKeyLocation, "001e3001", false));
